@@ -242,6 +242,14 @@ namespace Zalrotor.LogicAnalyzer.Common
 		event EventHandler UserNameChanged;
 	}	//IDataWindow
 
+	public interface IListingWindow : IDataWindow
+	{
+	}	//IListingWindow
+
+	public interface IWaveformWindow : IDataWindow
+	{
+	}	//IWaveformWindow
+
 	public interface IDetailedStatus : IValidity, IDisposable
 	{
 		bool TimebaseStatusSupported(DataSetValue dset);

@@ -190,6 +190,14 @@ namespace Zalrotor.LogicAnalyzer.TpiNet
 		int MainframeNumber { get; }
 	}
 
+	/// <summary>
+	/// 	Physical side of a serial analyzer module
+	/// </summary>
+	[CLSCompliant(false)]
+	public interface IPhysicalSAModule : IPhysicalInternalModule
+	{
+	}
+
 	[CLSCompliant(false)]
 	public interface ISAModule : IModule
 	{
