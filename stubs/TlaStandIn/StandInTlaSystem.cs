@@ -9,17 +9,11 @@ namespace Zalrotor.LogicAnalyzer.TlaStandIn
     using Zalrotor.LogicAnalyzer.PlugIn;
     using Zalrotor.LogicAnalyzer.TpiNet;
 
-    public class StandInTlaSystem : MarshalByRefObject, ITlaSystem
+    public class StandInTlaSystem : StandInObject, ITlaSystem
     {
         private readonly StandInLAModule m_laModule = new StandInLAModule("Stand-in logic analyzer", 2, 4);
         private readonly StandInScopeModule m_scopeModule = new StandInScopeModule("Stand-in oscilloscope", 4);
         private readonly List<InterprobeConnection> m_connections = new List<InterprobeConnection>();
-
-        public override object InitializeLifetimeService()
-        {
-            // Lives as long as the stand-in runs.
-            return null;
-        }
 
         public string SWVersion
         {
