@@ -66,5 +66,23 @@ namespace Zalrotor.LogicAnalyzer.Tests
             stopRemoter.RemoteEventOccurred += Received;
             AssertHandedOn(s => stopRemoter.OnRemoteEvent(s, stopArgs), stopArgs);
         }
+
+        [Fact]
+        public void FiringWithNoHandlerLeftCallsNothing()
+        {
+            var plainRemoter = new EventRemoter();
+            plainRemoter.RemoteEventOccurred += Received;
+            plainRemoter.RemoteEventOccurred -= Received;
+
+            plainRemoter.OnRemoteEvent(this, EventArgs.Empty);
+            new CollectionChangedRemoter().OnRemoteEvent(this, new SystemCollectionEventArgs("element", true));
+            new SearchCompletedRemoter().OnRemoteEvent(this, new SearchCompletedEventArgs(true, 1.25m));
+            new ObjectEventRemoter().OnRemoteEvent(this, new ObjectEventArgs("source"));
+            new RunStateChangedRemoter().OnRemoteEvent(this, new RunStateEventArgs(RunStateValue.Ready));
+            new LockedItemChangedRemoter().OnRemoteEvent(this, new LockingWindowEventArgs(LockingWindowItem.Cursor2));
+            new RepetitiveStopRemoter().OnRemoteEvent(this, new RepetitiveStopArgs(RepetitiveStopReason.CountReached));
+
+            Assert.Null(m_sender);
+        }
     }
 }

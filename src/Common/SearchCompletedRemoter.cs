@@ -41,9 +41,9 @@ namespace Zalrotor.LogicAnalyzer.Common
         /// <param name="args">Event arguments.</param>
         public void OnRemoteEvent(Object sender, SearchCompletedEventArgs args)
         {
-            // Runs where this object lives, since remote callers hold only a proxy. A handler must
-            // be added first; with none, the null delegate throws.
-            m_evtHandler(sender, args);
+            // Runs where this object lives, since remote callers hold only a proxy. With no handler
+            // added, nothing is called.
+            m_evtHandler?.Invoke(sender, args);
         }
 
         public override object InitializeLifetimeService()
