@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Moq;
 using Xunit;
 using Zalrotor.LogicAnalyzer.Common;
@@ -46,6 +47,19 @@ namespace Zalrotor.LogicAnalyzer.Tests
             Assert.Equal(4, connection.LAChannel);
             Assert.Same(scope, connection.OscilloscopeModule);
             Assert.Equal(2, connection.OscilloscopeChannel);
+        }
+
+        [Fact]
+        public void ValidityChangedIsRaisedWhenDefiningMakesTheConnectionValidOrInvalid()
+        {
+            var connection = new InterprobeConnection();
+            var seen = new List<bool>();
+            connection.ValidityChanged += (sender, e) => seen.Add(((InterprobeConnection)sender).IsValid);
+
+            connection.DefineConnection(LogicAnalyzer(4), 1, Scope(2), 1);
+            Assert.Throws<ArgumentOutOfRangeException>(() => connection.DefineConnection(LogicAnalyzer(4), 5, Scope(2), 1));
+
+            Assert.Equal(new[] { true, false }, seen);
         }
 
         [Theory]

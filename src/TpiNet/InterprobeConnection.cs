@@ -141,8 +141,14 @@ namespace Zalrotor.LogicAnalyzer.TpiNet
                                      int inputChannel)
         {
             // This is a struct, so calling this on a copy, such as one returned by a property,
-            // changes only that copy. IsValid is cleared first so any throw below leaves it false.
+            // changes only that copy. IsValid is cleared first so any throw below leaves it false,
+            // and ValidityChanged is raised if that makes a valid connection invalid.
+            bool wasValid = m_isValid;
             m_isValid = false;  // This shouldn't be needed, by definition.
+            if (wasValid && m_validityChangedEvt != null)
+            {
+                m_validityChangedEvt(this, EventArgs.Empty);
+            }
 
             // Set our physical information.
             m_physicalModule = physicalLA;
@@ -192,6 +198,10 @@ namespace Zalrotor.LogicAnalyzer.TpiNet
 
             // Reached only when every check above has passed.
             m_isValid = true;
+            if (m_validityChangedEvt != null)
+            {
+                m_validityChangedEvt(this, EventArgs.Empty);
+            }
         }
         #endregion
     }
