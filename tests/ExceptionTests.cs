@@ -54,6 +54,10 @@ namespace Zalrotor.LogicAnalyzer.Tests
             var plugIn = RoundTrip(new PlugInException("broken") { PlugInInstance = new SavedPlugIn { Name = "two" } });
             Assert.Equal("broken", plugIn.Message);
             Assert.Equal("two", ((SavedPlugIn)plugIn.PlugInInstance).Name);
+
+            var search = RoundTrip(new SearchServiceException("no data", SearchServiceExceptionReason.SearchServiceCompareNotEnabled));
+            Assert.Equal(SearchServiceExceptionReason.SearchServiceCompareNotEnabled, search.Reason);
+            Assert.Equal("no data", search.ClientMessage);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using Zalrotor.LogicAnalyzer.PlugIn;
 using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
 
 namespace Zalrotor.LogicAnalyzer.TpiNet
 {
@@ -41,6 +42,17 @@ public class SearchServiceException: ApplicationException
 	public SearchServiceException(string message, SearchServiceExceptionReason reason): base(message)
 	{
 		m_reason = reason;
+	}
+
+	protected SearchServiceException(SerializationInfo info, StreamingContext context): base(info, context)
+	{
+		m_reason = (SearchServiceExceptionReason)info.GetValue("Reason", typeof(SearchServiceExceptionReason));
+	}
+
+	public override void GetObjectData(SerializationInfo info, StreamingContext context)
+	{
+		base.GetObjectData(info, context);
+		info.AddValue("Reason", m_reason);
 	}
 
 	//This will be the message which appears on client machine.
