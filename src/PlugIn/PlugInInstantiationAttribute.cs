@@ -66,9 +66,9 @@ namespace Zalrotor.LogicAnalyzer.PlugIn
         /// </summary>
         public bool IsInstantiatedAtStartup
         {
-            // Returns autoCreate as stored; setting IsAlwaysInstantiated to true will have forced
-            // it on.
-            get { return m_autoCreate; }
+            // Returns autoCreate as stored, which setting IsAlwaysInstantiated to true will have
+            // forced on, for single instance plug-ins only.
+            get { return m_isSingleInstance && m_autoCreate; }
         }
 
         /// <summary>
