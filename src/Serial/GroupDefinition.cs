@@ -73,9 +73,7 @@ namespace Zalrotor.LogicAnalyzer.Serial
             {
                 // A copy is returned, so callers cannot change the stored bits through this
                 // property.
-                Int32[] a_result = (Int32[])m_bits.Clone();
-
-                return a_result;
+                return (Int32[])m_bits.Clone();
             }
         }
 

@@ -1,10 +1,5 @@
 namespace Zalrotor.LogicAnalyzer.TpiNet
 {
-    #region Namespaces
-
-
-    #endregion
-
     public class RemoteTlaSystem
     {
         /// <summary>
@@ -12,13 +7,8 @@ namespace Zalrotor.LogicAnalyzer.TpiNet
         /// </summary>
         static public ITlaSystem Connect(string ConfigFileName)
         {
-            ITlaSystem TLA = null;
-
-            RemoteConfigFileHelper helper;
-            helper = new RemoteConfigFileHelper(ConfigFileName);
-            TLA = (ITlaSystem)helper.ActivatorGetObject(typeof(ITlaSystem));
-
-            return TLA;
+            RemoteConfigFileHelper helper = new RemoteConfigFileHelper(ConfigFileName);
+            return (ITlaSystem)helper.ActivatorGetObject(typeof(ITlaSystem));
         }
     }
 
