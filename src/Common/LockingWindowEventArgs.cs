@@ -3,7 +3,7 @@ namespace Zalrotor.LogicAnalyzer.Common
     using System;
 
     /// <summary>
-    /// Arguments used for SelectedItemChanged events.
+    /// Arguments used for ILockingWindow.ItemChanged events.
     /// </summary>
     [SerializableAttribute]
     public class LockingWindowEventArgs : EventArgs

@@ -7,7 +7,7 @@ namespace Zalrotor.LogicAnalyzer.TpiNet
     #endregion
 
     /// <summary>
-    /// Summary description for ConfigFileHelper.
+    /// Applies a remoting config file and gets proxies for the well-known client types it registers.
     /// </summary>
     public class RemoteConfigFileHelper
     {
